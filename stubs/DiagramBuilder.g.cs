@@ -1,0 +1,25 @@
+// Stands in for what Silverlight's build writes for each XAML page; LoadComponent fills the fields.
+using System;
+using System.Windows;
+using Syncfusion.Windows.Tools.Controls;
+
+namespace Quarato.XMS.Silverlight.DiagramBuilder
+{
+    public partial class App
+    {
+        public void InitializeComponent()
+        {
+            Application.LoadComponent(this, new Uri("/DiagramBuilder;component/App.xaml", UriKind.Relative));
+        }
+    }
+
+    public partial class MainPage
+    {
+        internal RibbonComboBox ribbonComboBoxFontSize;
+
+        public void InitializeComponent()
+        {
+            Application.LoadComponent(this, new Uri("/DiagramBuilder;component/MainPage.xaml", UriKind.Relative));
+        }
+    }
+}
