@@ -1,5 +1,7 @@
 #:project ../src/DiagramBuilder.csproj
 // Does the Silverlight plug-in's part: creates the application, starts it and prints its root visual.
-Quarato.XMS.Silverlight.DiagramBuilder.App app = new Quarato.XMS.Silverlight.DiagramBuilder.App();
+using Quarato.XMS.Silverlight.DiagramBuilder;
+
+App app = new App();
 app.Start();
 System.Console.WriteLine(app.RootVisual);

@@ -1,6 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Media;
 using System.Windows.Media.Animation;
+using System.Windows.Shapes;
 
 namespace Quarato.XMS.Silverlight.DiagramBuilder
 {
@@ -27,7 +30,40 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
                 this.ribbonComboBoxFontSize.Items.Add(item);
             }
 
+            //------------------------
+            // Draw the grid and the rulers once; both start collapsed.
+
+            this.diagramCanvas.RenderTransform = this.diagramTransform;
+            this.DrawLines(this.gridCanvas, 20, this.diagramCanvas.Width);
+            this.DrawLines(this.rulersCanvas, 10, 5);
+
         } // end MainPage()
+
+        //------------------------
+        // At every step along the (square) diagram's top and left edges, draws a line of the
+        // given length down and across.
+        private void DrawLines(Canvas canvas, double step, double length)
+        {
+            Brush stroke = new SolidColorBrush(Colors.Gray);
+            for (double i = 0; i <= this.diagramCanvas.Width; i += step)
+            {
+                canvas.Children.Add(new Line { X1 = i, X2 = i, Y2 = length, Stroke = stroke });
+                canvas.Children.Add(new Line { Y1 = i, Y2 = i, X2 = length, Stroke = stroke });
+            }
+
+        } // end DrawLines
+
+        //------------------------
+        private void listBoxSymbolPalette_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            TextBlock symbol = new TextBlock();
+            symbol.Text = (string)((ListBoxItem)this.listBoxSymbolPalette.SelectedItem).Content;
+            // A step further right and down than the one before.
+            double step = 20 * this.diagramCanvas.Children.Count;
+            symbol.RenderTransform = new CompositeTransform { TranslateX = step, TranslateY = step };
+            this.diagramCanvas.Children.Add(symbol);
+
+        } // end listBoxSymbolPalette_SelectionChanged
 
         //------------------------
         private void ribbonComboBoxFontFamily_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -51,6 +87,10 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         private bool isPanEnabled = false;
         private FontWeight fontWeight;
         private FontStyle fontStyle;
+        private const double zoomFactor = 1.25;
+        private CompositeTransform diagramTransform = new CompositeTransform();
+        private bool isPanning = false;
+        private Point panStart;
 
         //------------------------
         private void RibbonItemFontBold_Click(object sender, RoutedEventArgs e)
@@ -107,12 +147,14 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         //------------------------
         private void RibbonItemZoomIn_Click(object sender, RoutedEventArgs e)
         {
-  
+            this.diagramTransform.ScaleX *= zoomFactor;
+            this.diagramTransform.ScaleY *= zoomFactor;
         } // end RibbonItemZoomIn_Click
         
         private void RibbonItemZoomOut_Click(object sender, RoutedEventArgs e)
         {
-
+            this.diagramTransform.ScaleX /= zoomFactor;
+            this.diagramTransform.ScaleY /= zoomFactor;
         } // end RibbonItemZoomOut_Click
 
         private void RibbonItemPan_Click(object sender, RoutedEventArgs e)
@@ -126,6 +168,25 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         } // end RibbonItemPan_Click
 
         //------------------------
+        private void DiagramAria_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            this.isPanning = this.isPanEnabled;
+            this.panStart = e.GetPosition(this.DiagramAria);
+        }
+        private void DiagramAria_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!this.isPanning) return;
+            Point position = e.GetPosition(this.DiagramAria);
+            this.diagramTransform.TranslateX += position.X - this.panStart.X;
+            this.diagramTransform.TranslateY += position.Y - this.panStart.Y;
+            this.panStart = position;
+        }
+        private void DiagramAria_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            this.isPanning = false;
+        }
+
+        //------------------------
         private void RibbonItemExportImage_Click(object sender, RoutedEventArgs e)
         {
             
@@ -134,35 +195,35 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         //------------------------
         private void RibbonItemViewReset_Click(object sender, RoutedEventArgs e)
         {
-
+            this.diagramCanvas.RenderTransform = this.diagramTransform = new CompositeTransform();
         } // end RibbonItemViewReset_Click
 
         //------------------------
         private void ribbonCheckBoxRulers_Checked(object sender, RoutedEventArgs e)
         {
-
+            this.rulersCanvas.Visibility = Visibility.Visible;
         }
         private void ribbonCheckBoxRulers_Unchecked(object sender, RoutedEventArgs e)
         {
-
+            this.rulersCanvas.Visibility = Visibility.Collapsed;
         }
 
         private void ribbonCheckBoxGrid_Checked(object sender, RoutedEventArgs e)
         {
-
+            this.gridCanvas.Visibility = Visibility.Visible;
         }
         private void ribbonCheckBoxGrid_Unchecked(object sender, RoutedEventArgs e)
         {
-
+            this.gridCanvas.Visibility = Visibility.Collapsed;
         }
 
         private void ribbonCheckBoxSymbolPalette_Checked(object sender, RoutedEventArgs e)
         {
-
+            this.listBoxSymbolPalette.Visibility = Visibility.Visible;
         }
         private void ribbonCheckBoxSymbolPalette_Unchecked(object sender, RoutedEventArgs e)
         {
-
+            this.listBoxSymbolPalette.Visibility = Visibility.Collapsed;
         }
 
 

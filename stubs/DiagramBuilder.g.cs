@@ -1,6 +1,7 @@
 // Stands in for what Silverlight's build writes for each XAML page; LoadComponent fills the fields.
 using System;
 using System.Windows;
+using System.Windows.Controls;
 using Syncfusion.Windows.Tools.Controls;
 
 namespace Quarato.XMS.Silverlight.DiagramBuilder
@@ -16,6 +17,11 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
     public partial class MainPage
     {
         internal RibbonComboBox ribbonComboBoxFontSize;
+        internal ContentControl DiagramAria;
+        internal Canvas diagramCanvas;
+        internal Canvas gridCanvas;
+        internal Canvas rulersCanvas;
+        internal ListBox listBoxSymbolPalette;
 
         public void InitializeComponent()
         {

@@ -3,6 +3,8 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Windows.Input;
+using System.Windows.Media;
 using System.Windows.Threading;
 using Portable.Xaml;
 using Portable.Xaml.Markup;
@@ -26,11 +28,7 @@ namespace System.Windows
             XamlXmlReader reader = new XamlXmlReader(component.GetType().Assembly.GetManifestResourceStream(resourceLocator.OriginalString));
             XamlObjectWriter writer = new XamlObjectWriter(reader.SchemaContext, new XamlObjectWriterSettings { RootObjectInstance = component });
             XamlServices.Transform(reader, writer);
-            FrameworkElement root = component as FrameworkElement;
-            if (root != null)
-            {
-                root.NameScope = writer.RootNameScope;
-            }
+            (component as FrameworkElement)?.NameScope = writer.RootNameScope;
             foreach (FieldInfo field in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
             {
                 object named = writer.RootNameScope.FindName(field.Name);
@@ -58,10 +56,6 @@ namespace System.Windows
             {
                 ApplicationUnhandledExceptionEventArgs e = new ApplicationUnhandledExceptionEventArgs { ExceptionObject = exception };
                 this.UnhandledException(this, e);
-                if (!e.Handled)
-                {
-                    throw;
-                }
             }
             Deployment.Current.Dispatcher.Run();
         }
@@ -87,8 +81,33 @@ namespace System.Windows
         public Dispatcher Dispatcher { get; } = new Dispatcher();
     }
 
+    public enum Visibility
+    {
+        Visible,
+        Collapsed
+    }
+
+    public struct Point
+    {
+        public double X, Y;
+    }
+
     public class UIElement
     {
+        public event EventHandler<MouseButtonEventArgs> MouseLeftButtonDown;
+        public event EventHandler<MouseEventArgs> MouseMove;
+        public event EventHandler<MouseButtonEventArgs> MouseLeftButtonUp;
+
+        public Visibility Visibility { get; set; }
+        public Transform RenderTransform { get; set; }
+
+        // The plug-in's part: a drag with the left mouse button from one point to another.
+        public void Drag(Point from, Point to)
+        {
+            this.MouseLeftButtonDown(this, new MouseButtonEventArgs { Position = from });
+            this.MouseMove(this, new MouseEventArgs { Position = to });
+            this.MouseLeftButtonUp(this, new MouseButtonEventArgs { Position = to });
+        }
     }
 
     public class FrameworkElement : UIElement
@@ -96,6 +115,8 @@ namespace System.Windows
         internal INameScope NameScope;
 
         public object Tag { get; set; }
+        public double Width { get; set; }
+        public double Height { get; set; }
 
         public object FindName(string name)
         {
@@ -185,6 +206,15 @@ namespace System.Windows.Controls
         public object Background { get; set; }
     }
 
+    public class Canvas : Panel
+    {
+    }
+
+    public class TextBlock : FrameworkElement
+    {
+        public string Text { get; set; }
+    }
+
     public class Grid : Panel
     {
         private static Dictionary<UIElement, int> rows = new Dictionary<UIElement, int>();
@@ -233,7 +263,15 @@ namespace System.Windows.Controls
     {
     }
 
-    public class ComboBoxItem : ContentControl
+    public class ComboBoxItem : ListBoxItem
+    {
+    }
+
+    public class ListBox : Selector
+    {
+    }
+
+    public class ListBoxItem : ContentControl
     {
     }
 
@@ -268,6 +306,74 @@ namespace System.Windows.Controls
                 (value == true ? this.Checked : this.Unchecked)(this, new RoutedEventArgs());
             }
         }
+    }
+}
+
+namespace System.Windows.Input
+{
+    public class MouseEventArgs : RoutedEventArgs
+    {
+        internal Point Position;
+
+        public Point GetPosition(UIElement relativeTo)
+        {
+            return this.Position;
+        }
+    }
+
+    public class MouseButtonEventArgs : MouseEventArgs
+    {
+    }
+}
+
+namespace System.Windows.Media
+{
+    public class Transform
+    {
+    }
+
+    public class CompositeTransform : Transform
+    {
+        public double ScaleX { get; set; } = 1;
+        public double ScaleY { get; set; } = 1;
+        public double TranslateX { get; set; }
+        public double TranslateY { get; set; }
+    }
+
+    public class Brush
+    {
+    }
+
+    public class SolidColorBrush : Brush
+    {
+        public SolidColorBrush(Color color)
+        {
+            this.Color = color;
+        }
+
+        public Color Color { get; set; }
+    }
+
+    public struct Color
+    {
+        public byte A, R, G, B;
+    }
+
+    public static class Colors
+    {
+        public static readonly Color Gray = new Color { A = 255, R = 128, G = 128, B = 128 };
+    }
+}
+
+namespace System.Windows.Shapes
+{
+    public class Line : FrameworkElement
+    {
+        public double X1 { get; set; }
+        public double Y1 { get; set; }
+        public double X2 { get; set; }
+        public double Y2 { get; set; }
+        public Brush Stroke { get; set; }
     }
 }
 
