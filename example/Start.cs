@@ -1,5 +1,5 @@
 #:project ../src/DiagramBuilder.csproj
-// Does the Silverlight plug-in's part: creates the application, starts it and prints its root visual.
+// Does the Silverlight plug-in's part: starts App and prints its root visual.
 using Quarato.XMS.Silverlight.DiagramBuilder;
 
 App app = new App();

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -31,7 +32,17 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
             }
 
             //------------------------
-            // Draw the grid and the rulers once; both start collapsed.
+            // Initialize fontFamily combobox
+
+            foreach (string family in new string[] { "Arial", "Courier New", "Georgia", "Times New Roman", "Verdana" })
+            {
+                ComboBoxItem item = new ComboBoxItem();
+                item.Content = family;
+                this.ribbonComboBoxFontFamily.Items.Add(item);
+            }
+
+            //------------------------
+            // Draw the grid and the rulers
 
             this.diagramCanvas.RenderTransform = this.diagramTransform;
             this.DrawLines(this.gridCanvas, 20, this.diagramCanvas.Width);
@@ -40,8 +51,7 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         } // end MainPage()
 
         //------------------------
-        // At every step along the (square) diagram's top and left edges, draws a line of the
-        // given length down and across.
+        // Lines down and across from each step along the top and left edges of the square diagram
         private void DrawLines(Canvas canvas, double step, double length)
         {
             Brush stroke = new SolidColorBrush(Colors.Gray);
@@ -50,7 +60,6 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
                 canvas.Children.Add(new Line { X1 = i, X2 = i, Y2 = length, Stroke = stroke });
                 canvas.Children.Add(new Line { Y1 = i, Y2 = i, X2 = length, Stroke = stroke });
             }
-
         } // end DrawLines
 
         //------------------------
@@ -58,23 +67,22 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         {
             TextBlock symbol = new TextBlock();
             symbol.Text = (string)((ListBoxItem)this.listBoxSymbolPalette.SelectedItem).Content;
-            // A step further right and down than the one before.
             double step = 20 * this.diagramCanvas.Children.Count;
             symbol.RenderTransform = new CompositeTransform { TranslateX = step, TranslateY = step };
+            symbol.TextDecorations = this.textDecorations;
             this.diagramCanvas.Children.Add(symbol);
-
         } // end listBoxSymbolPalette_SelectionChanged
 
         //------------------------
         private void ribbonComboBoxFontFamily_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-
+            this.DiagramAria.FontFamily = new FontFamily((string)((ComboBoxItem)this.ribbonComboBoxFontFamily.SelectedItem).Content);
         } // end ribbonComboBoxFontFamily_SelectionChanged
 
         //------------------------
         private void ribbonComboBoxFontSize_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            
+            this.DiagramAria.FontSize = (int)((ComboBoxItem)this.ribbonComboBoxFontSize.SelectedItem).Tag;
         } // end ribbonComboBoxFontSize_SelectionChanged
 
         /// <summary>
@@ -87,6 +95,7 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         private bool isPanEnabled = false;
         private FontWeight fontWeight;
         private FontStyle fontStyle;
+        private TextDecorationCollection textDecorations;
         private const double zoomFactor = 1.25;
         private CompositeTransform diagramTransform = new CompositeTransform();
         private bool isPanning = false;
@@ -107,6 +116,7 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
                 isBold = false;
                 fontWeight = FontWeights.Normal;
             }
+            this.DiagramAria.FontWeight = fontWeight;
 
         } // end RibbonItemFontBold_Click
 
@@ -125,6 +135,7 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
                 isItalic = false;
                 fontStyle = FontStyles.Normal;
             }
+            this.DiagramAria.FontStyle = fontStyle;
 
         } // end RibbonItemFontItalic_Click
 
@@ -134,13 +145,14 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
                      if (!isUnderline) 
             {
                 isUnderline = true;
-                fontStyle = FontStyles.Italic;
+                textDecorations = TextDecorations.Underline;
             } 
             else if (isUnderline == true)
             {
                 isUnderline = false;
-                fontStyle = FontStyles.Normal;
+                textDecorations = null;
             }
+            foreach (TextBlock text in this.diagramCanvas.Children.OfType<TextBlock>()) text.TextDecorations = textDecorations;
 
         } // end RibbonItemFontUnderline_Click
 

@@ -1,4 +1,4 @@
-// Stands in for what Silverlight's build writes for each XAML page; LoadComponent fills the fields.
+// What Silverlight's build writes for each XAML page; LoadComponent fills the fields.
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -16,6 +16,7 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
 
     public partial class MainPage
     {
+        internal RibbonComboBox ribbonComboBoxFontFamily;
         internal RibbonComboBox ribbonComboBoxFontSize;
         internal ContentControl DiagramAria;
         internal Canvas diagramCanvas;

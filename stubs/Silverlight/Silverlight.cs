@@ -1,5 +1,5 @@
-// A plain stand-in for the Silverlight runtime and plug-in, with only what DiagramBuilder uses: it
-// lays nothing out and draws nothing; it keeps property values and raises events.
+// A plain stand-in for the Silverlight runtime and plug-in, with what DiagramBuilder uses: it keeps
+// property values and raises events, but lays nothing out and draws nothing.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -32,10 +32,7 @@ namespace System.Windows
             foreach (FieldInfo field in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
             {
                 object named = writer.RootNameScope.FindName(field.Name);
-                if (named != null)
-                {
-                    field.SetValue(component, named);
-                }
+                if (named != null) field.SetValue(component, named);
             }
         }
 
@@ -54,8 +51,7 @@ namespace System.Windows
             }
             catch (Exception exception)
             {
-                ApplicationUnhandledExceptionEventArgs e = new ApplicationUnhandledExceptionEventArgs { ExceptionObject = exception };
-                this.UnhandledException(this, e);
+                this.UnhandledException(this, new ApplicationUnhandledExceptionEventArgs { ExceptionObject = exception });
             }
             Deployment.Current.Dispatcher.Run();
         }
@@ -101,7 +97,7 @@ namespace System.Windows
         public Visibility Visibility { get; set; }
         public Transform RenderTransform { get; set; }
 
-        // The plug-in's part: a drag with the left mouse button from one point to another.
+        // The plug-in's part: a drag with the left mouse button.
         public void Drag(Point from, Point to)
         {
             this.MouseLeftButtonDown(this, new MouseButtonEventArgs { Position = from });
@@ -137,6 +133,15 @@ namespace System.Windows
     {
     }
 
+    public class TextDecorationCollection
+    {
+    }
+
+    public static class TextDecorations
+    {
+        public static readonly TextDecorationCollection Underline = new TextDecorationCollection();
+    }
+
     public static class FontStyles
     {
         public static readonly FontStyle Normal = new FontStyle(), Italic = new FontStyle();
@@ -156,10 +161,7 @@ namespace System.Windows.Threading
 
         internal void Run()
         {
-            while (this.queue.Count > 0)
-            {
-                this.queue.Dequeue()();
-            }
+            while (this.queue.Count > 0) this.queue.Dequeue()();
         }
     }
 }
@@ -173,7 +175,7 @@ namespace System.Windows.Browser
 
     public class HtmlWindow
     {
-        // Stands for the browser: the script goes to its error console, standard error.
+        // The browser's error console is standard error.
         public void Eval(string code)
         {
             Console.Error.WriteLine(code);
@@ -185,6 +187,10 @@ namespace System.Windows.Controls
 {
     public class Control : FrameworkElement
     {
+        public FontFamily FontFamily { get; set; }
+        public double FontSize { get; set; }
+        public FontWeight FontWeight { get; set; }
+        public FontStyle FontStyle { get; set; }
     }
 
     [ContentProperty("Content")]
@@ -213,17 +219,15 @@ namespace System.Windows.Controls
     public class TextBlock : FrameworkElement
     {
         public string Text { get; set; }
+        public TextDecorationCollection TextDecorations { get; set; }
     }
 
     public class Grid : Panel
     {
-        private static Dictionary<UIElement, int> rows = new Dictionary<UIElement, int>();
-
         public List<RowDefinition> RowDefinitions { get; } = new List<RowDefinition>();
 
         public static void SetRow(UIElement element, int value)
         {
-            rows[element] = value;
         }
     }
 
@@ -338,6 +342,16 @@ namespace System.Windows.Media
         public double ScaleY { get; set; } = 1;
         public double TranslateX { get; set; }
         public double TranslateY { get; set; }
+    }
+
+    public class FontFamily
+    {
+        public FontFamily(string familyName)
+        {
+            this.Source = familyName;
+        }
+
+        public string Source { get; set; }
     }
 
     public class Brush

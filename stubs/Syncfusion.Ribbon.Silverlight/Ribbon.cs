@@ -1,4 +1,4 @@
-// A plain stand-in for Syncfusion's Silverlight ribbon: only what DiagramBuilder uses; it draws nothing.
+// A plain stand-in for Syncfusion's Silverlight ribbon: it draws nothing.
 using System.Windows.Controls;
 
 namespace Syncfusion.Windows.Tools.Controls
