@@ -76,13 +76,13 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         //------------------------
         private void ribbonComboBoxFontFamily_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            this.DiagramAria.FontFamily = new FontFamily((string)((ComboBoxItem)this.ribbonComboBoxFontFamily.SelectedItem).Content);
+            this.DiagramArea.FontFamily = new FontFamily((string)((ComboBoxItem)this.ribbonComboBoxFontFamily.SelectedItem).Content);
         } // end ribbonComboBoxFontFamily_SelectionChanged
 
         //------------------------
         private void ribbonComboBoxFontSize_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            this.DiagramAria.FontSize = (int)((ComboBoxItem)this.ribbonComboBoxFontSize.SelectedItem).Tag;
+            this.DiagramArea.FontSize = (int)((ComboBoxItem)this.ribbonComboBoxFontSize.SelectedItem).Tag;
         } // end ribbonComboBoxFontSize_SelectionChanged
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
                 isBold = false;
                 fontWeight = FontWeights.Normal;
             }
-            this.DiagramAria.FontWeight = fontWeight;
+            this.DiagramArea.FontWeight = fontWeight;
 
         } // end RibbonItemFontBold_Click
 
@@ -135,7 +135,7 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
                 isItalic = false;
                 fontStyle = FontStyles.Normal;
             }
-            this.DiagramAria.FontStyle = fontStyle;
+            this.DiagramArea.FontStyle = fontStyle;
 
         } // end RibbonItemFontItalic_Click
 
@@ -180,20 +180,20 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         } // end RibbonItemPan_Click
 
         //------------------------
-        private void DiagramAria_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        private void DiagramArea_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             this.isPanning = this.isPanEnabled;
-            this.panStart = e.GetPosition(this.DiagramAria);
+            this.panStart = e.GetPosition(this.DiagramArea);
         }
-        private void DiagramAria_MouseMove(object sender, MouseEventArgs e)
+        private void DiagramArea_MouseMove(object sender, MouseEventArgs e)
         {
             if (!this.isPanning) return;
-            Point position = e.GetPosition(this.DiagramAria);
+            Point position = e.GetPosition(this.DiagramArea);
             this.diagramTransform.TranslateX += position.X - this.panStart.X;
             this.diagramTransform.TranslateY += position.Y - this.panStart.Y;
             this.panStart = position;
         }
-        private void DiagramAria_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        private void DiagramArea_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             this.isPanning = false;
         }

@@ -18,7 +18,7 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
     {
         internal RibbonComboBox ribbonComboBoxFontFamily;
         internal RibbonComboBox ribbonComboBoxFontSize;
-        internal ContentControl DiagramAria;
+        internal ContentControl DiagramArea;
         internal Canvas diagramCanvas;
         internal Canvas gridCanvas;
         internal Canvas rulersCanvas;

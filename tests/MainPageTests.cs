@@ -50,7 +50,7 @@ public class MainPageTests
     [Fact]
     public void ZoomPanAndReset()
     {
-        dynamic diagram = this.Find("DiagramAria"), view = this.Find("diagramCanvas").RenderTransform;
+        dynamic diagram = this.Find("DiagramArea"), view = this.Find("diagramCanvas").RenderTransform;
         this.Find("RibbonItemZoomIn").OnClick();
         this.Find("RibbonItemZoomIn").OnClick();
         this.Find("RibbonItemZoomOut").OnClick();
@@ -81,7 +81,7 @@ public class MainPageTests
     [Fact]
     public void SymbolsAndTheFontBar()
     {
-        dynamic diagram = this.Find("DiagramAria"), families = this.Find("ribbonComboBoxFontFamily"), sizes = this.Find("ribbonComboBoxFontSize");
+        dynamic diagram = this.Find("DiagramArea"), families = this.Find("ribbonComboBoxFontFamily"), sizes = this.Find("ribbonComboBoxFontSize");
         families.SelectedItem = families.Items[2];
         sizes.SelectedItem = sizes.Items[5];
         Assert.Equal("Georgia", diagram.FontFamily.Source);
