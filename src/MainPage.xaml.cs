@@ -123,9 +123,9 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         //---------------------
         private void RibbonItemFontItalic_Click(object sender, RoutedEventArgs e)
         {
-                     // Same alternation as bold: odd-numbered clicks set Italic and even-numbered
-                     // clicks set Normal.
-                     if (!isItalic) 
+            // Same alternation as bold: odd-numbered clicks set Italic and even-numbered
+            // clicks set Normal.
+            if (!isItalic) 
             {
                 isItalic = true;
                 fontStyle = FontStyles.Italic;
@@ -142,7 +142,7 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
         //------------------------
         private void RibbonItemFontUnderline_Click(object sender, RoutedEventArgs e)
         {
-                     if (!isUnderline) 
+            if (!isUnderline) 
             {
                 isUnderline = true;
                 textDecorations = TextDecorations.Underline;
@@ -171,9 +171,9 @@ namespace Quarato.XMS.Silverlight.DiagramBuilder
 
         private void RibbonItemPan_Click(object sender, RoutedEventArgs e)
         {
-                     // Each click flips pan mode, starting from off.
-                     if (!isPanEnabled) 
-                         isPanEnabled = true; 
+            // Each click flips pan mode, starting from off.
+            if (!isPanEnabled) 
+                isPanEnabled = true; 
             else if (isPanEnabled == true) 
                 isPanEnabled = false;
 
